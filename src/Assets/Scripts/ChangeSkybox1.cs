@@ -1,0 +1,26 @@
+using System;
+using Boo.Lang.Builtins;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class ChangeSkybox1 : MonoBehaviour
+{
+    public Material skyboxMaterial;
+
+    public static int soundFortressOn;
+
+    public void OnTriggerEnter(Collider other)
+    {
+        if (soundFortressOn != 1)
+        {
+            RenderSettings.skybox = skyboxMaterial;
+            Debug.Log(soundFortressOn);
+        }
+    }
+
+    public void Main()
+    {
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using Boo.Lang.Builtins;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class ChangeSkybox3 : MonoBehaviour
+{
+    public Material skyboxMaterial2;
+
+    public bool isPaused;
+
+    public void Main()
+    {
+        if (Input.GetKeyDown("p") && isPaused)
+        {
+            RenderSettings.skybox = skyboxMaterial2;
+            Debug.Log("HA");
+        }
+    }
+}

@@ -1,0 +1,134 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class Counter : MonoBehaviour
+{
+    public GUIStyle TextStyle = new GUIStyle();
+
+    public float niceCounter = 0;
+
+    public float niceCounterSize = 8;
+
+    public float angryCounter = 0;
+
+    public float angryCounterSize = 8;
+
+    public AudioClip nice;
+
+    public AudioClip angry;
+
+    public static int mouse;
+
+    public static int mouse1;
+
+    public static int mouse2;
+
+    private bool niceAudioPlayed = false;
+
+    private bool angryAudioPlayed = false;
+
+    public Vector2 pos = new Vector2((float)20, (float)40);
+
+    public Vector2 size = new Vector2((float)300, (float)200);
+
+    public Texture2D bgImage;
+
+    public Texture2D fgNiceImage;
+
+    public Texture2D[] niceBarBox;
+
+    public Texture2D[] angryBarBox;
+
+    public Texture2D fgAngryImage;
+
+    public float barDisplayNice = 0;
+
+    public float barDisplayAngry = 0;
+
+    public void Start()
+    {
+        TextStyle.normal.textColor = Color.white;
+    }
+
+    public void Update()
+    {
+        click();
+        if (mouse == 4)
+        {
+            print("Mouse");
+        }
+        niceCounter = mouse;
+        angryCounter = mouse;
+        barDisplayNice = niceCounter / niceCounterSize;
+        barDisplayAngry = angryCounter / angryCounterSize;
+    }
+
+    public void OnGUI()
+    {
+        GUI.Button(new Rect((float)96, (float)50, (float)256, (float)128), angryBarBox[RuntimeServices.NormalizeArrayIndex(angryBarBox, mouse2)], GUIStyle.none);
+        GUI.Button(new Rect((float)96, (float)24, (float)256, (float)128), niceBarBox[RuntimeServices.NormalizeArrayIndex(niceBarBox, mouse1)], GUIStyle.none);
+    }
+
+    public void click()
+    {
+        if (Input.GetKeyDown(KeyCode.Mouse0) && RayCastSun8.hitStatus1 == 1)
+        {
+            if (RayCastSun8.hitStatus1 == 1 && sPoliceRiotPiece1_high.RiotPiece1 == 1)
+            {
+                mouse1++;
+                print(RuntimeServices.op_Addition("mBlue 1__", mouse1));
+            }
+        }
+        else if (Input.GetKeyDown(KeyCode.Mouse0) && RayCastSun8.hitStatusA == 1 && RayCastSun8.hitStatusA == 1 && sProtestorPieceA_high.ProtestorA == 1)
+        {
+            mouse2++;
+            print(RuntimeServices.op_Addition("mRed 1__", mouse2));
+        }
+        if (Input.GetKeyDown(KeyCode.Mouse0) && RayCastSun8.hitStatusB == 1)
+        {
+            if (RayCastSun8.hitStatusB == 1 && sProtestorPieceB_high.ProtestorB == 1)
+            {
+                mouse2++;
+                print(RuntimeServices.op_Addition("mRed 2__", mouse2));
+            }
+        }
+        else if (Input.GetKeyDown(KeyCode.Mouse0) && RayCastSun8.hitStatus2 == 1 && RayCastSun8.hitStatus2 == 1 && sPoliceRiotPiece2_high.RiotPiece2 == 1)
+        {
+            mouse1++;
+            print(RuntimeServices.op_Addition("mBlue 2__", mouse1));
+        }
+        if (Input.GetKeyDown(KeyCode.Mouse0) && RayCastSun8.hitStatus3 == 1)
+        {
+            if (RayCastSun8.hitStatus3 == 1 && sPoliceRiotPiece3_high.RiotPiece3 == 1)
+            {
+                mouse1++;
+                print(RuntimeServices.op_Addition("mBlue 3__", mouse1));
+            }
+        }
+        else if (Input.GetKeyDown(KeyCode.Mouse0) && RayCastSun8.hitStatusC == 1 && RayCastSun8.hitStatusC == 1 && sProtestorPieceC_high.ProtestorC == 1)
+        {
+            mouse2++;
+            print(RuntimeServices.op_Addition("mRed 3__", mouse2));
+        }
+        if (Input.GetKeyDown(KeyCode.Mouse0) && RayCastSun8.hitStatus4 == 1)
+        {
+            if (RayCastSun8.hitStatus4 == 1 && sPoliceRiotPiece4_high.RiotPiece4 == 1)
+            {
+                mouse1++;
+                print(RuntimeServices.op_Addition("mBlue 4__", mouse1));
+            }
+        }
+        else if (Input.GetKeyDown(KeyCode.Mouse0) && RayCastSun8.hitStatusD == 1 && RayCastSun8.hitStatusD == 1 && sProtestorPieceD_high.ProtestorD == 1)
+        {
+            mouse2++;
+            print(RuntimeServices.op_Addition("mRed 4__", mouse2));
+        }
+    }
+
+    public void Main()
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+using Boo.Lang.Builtins;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class CubeSoundRage : MonoBehaviour
+{
+    public void Main()
+    {
+    }
+}

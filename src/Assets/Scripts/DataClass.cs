@@ -1,0 +1,19 @@
+using System;
+using Boo.Lang.Builtins;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class DataClass : MonoBehaviour
+{
+    public float test1;
+
+    public float test2;
+
+    public Camera test3;
+
+    public void Main()
+    {
+    }
+}

@@ -1,0 +1,62 @@
+using System;
+using Boo.Lang.Builtins;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class GameHUD10 : MonoBehaviour
+{
+    private string textFieldString = "text field";
+
+    private Rect windowRect = new Rect((float)(Screen.width / 2 - 50), (float)(Screen.height / 3), (float)400, (float)40);
+
+    public bool showMessage;
+
+    public GUISkin testSkin;
+
+    public bool doWindow0 = false;
+
+    public bool isMenu = true;
+
+    public Texture2D backgroundimg;
+
+    public void OnGUI()
+    {
+        if (showMessage && isMenu)
+        {
+            windowRect = GUI.Window(0, windowRect, WindowFunction, "Press 'return' to record screenshots anytime day or night");
+            GUI.Label(new Rect((float)(Screen.width / 2 + 45), (float)(Screen.height / 3 + 20), (float)400, (float)40), "Press 'm' to remove this menu");
+            if (Input.GetKeyDown("m"))
+            {
+                if (isMenu)
+                {
+                    isMenu = false;
+                }
+                else
+                {
+                    isMenu = true;
+                }
+            }
+        }
+    }
+
+    public void OnTriggerEnter(Collider other)
+    {
+        if (other.name == "Player")
+        {
+            showMessage = true;
+            isMenu = true;
+            print("showMessage is true");
+        }
+    }
+
+    public void WindowFunction(int windowID)
+    {
+        GUI.Label(new Rect((float)50, (float)250, (float)300, (float)30), "(This Is A Label In A Window!)");
+    }
+
+    public void Main()
+    {
+    }
+}

@@ -1,0 +1,87 @@
+using System;
+using System.Collections;
+using Boo.Lang;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class GameHUD14 : MonoBehaviour
+{
+    public int selectionGridInt = 0;
+
+    public Texture2D[] image1;
+
+    public string url;
+
+    public GameHUD14()
+    {
+        url = "http://www.screenshots.example/2010_12_9_13_8_49/screenshot191.png";
+    }
+
+    public void OnGUI()
+    {
+        selectionGridInt = GUI.SelectionGrid(new Rect((float)(Screen.width - Screen.width / 3), (float)(Screen.height - Screen.height / 3), (float)(Screen.width / 3), (float)(Screen.height / 3)), selectionGridInt, (Texture[])image1, 1);
+    }
+
+    public IEnumerator Start()
+    {
+        return new ImageLoadGenerator(this).GetEnumerator();
+    }
+
+    public void Main()
+    {
+    }
+
+    [Serializable]
+    internal sealed class ImageLoadGenerator : GenericGenerator<WWW>
+    {
+        internal GameHUD14 Owner;
+
+        public ImageLoadGenerator(GameHUD14 self_)
+        {
+            Owner = self_;
+        }
+
+        public override System.Collections.Generic.IEnumerator<WWW> GetEnumerator()
+        {
+            return new ImageLoadEnumerator(Owner);
+        }
+
+        [Serializable]
+        internal sealed class ImageLoadEnumerator : GenericGeneratorEnumerator<WWW>, IEnumerator
+        {
+            internal WWW Request;
+
+            internal GameHUD14 Owner;
+
+            public ImageLoadEnumerator(GameHUD14 self_)
+            {
+                Owner = self_;
+            }
+
+            public override bool MoveNext()
+            {
+                bool result = default(bool);
+                switch (_state)
+                {
+                    case 0:
+                        {
+                            Request = new WWW(Owner.url);
+                            result = Yield(2, Request);
+                            break;
+                        }
+                    case 1:
+                        break;
+                    case 2:
+                        {
+                            Owner.image1[0] = Request.texture;
+                            Yield(1, (WWW)null);
+                            break;
+                        }
+                }
+                return result;
+            }
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class sMovePiece1Left : MonoBehaviour
+{
+	public sMovePiece1Left()
+	{
+	}
+
+	public void Update()
+	{
+		if (Time.time <= 25f)
+		{
+			float single = Time.deltaTime * -1f;
+			this.transform.Translate(single, 0f, 0f);
+		}
+	}
+
+	public void Main()
+	{
+	}
+}

@@ -1,0 +1,23 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class sMovePiece2Right : MonoBehaviour
+{
+	public sMovePiece2Right()
+	{
+	}
+
+	public void Update()
+	{
+		if (Time.time <= 25f)
+		{
+			float single = Time.deltaTime * 1f;
+			this.transform.Translate(0f, 0f, single);
+		}
+	}
+
+	public void Main()
+	{
+	}
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+
+[System.Serializable]
+public class WaterSplash : MonoBehaviour {
+
+    public void OnTriggerEnter()
+    {	Debug.Log("Splash!");
+	}
+ 
+
+}

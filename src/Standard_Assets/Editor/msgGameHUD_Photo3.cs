@@ -1,0 +1,33 @@
+using UnityEngine;
+
+[System.Serializable]
+public class msgGameHUD_Photo3 : MonoBehaviour {
+
+	public Texture2D photoGrid_1b;		//picture
+	public float nativeHorizontalResolution = 1920f;	//dimensions for resolution
+	public float nativeVerticalResolution = 1200f;
+	public bool showMessage = false;
+	public Rect someRect;
+	public string someMessage;
+	
+	void OnGUI () {
+		if (showMessage) {
+		GUI.Label(someRect, someMessage);
+		  	GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(Screen.width / nativeHorizontalResolution, Screen.height / nativeVerticalResolution, 1));
+			GUI.Label (new Rect(Screen.width/3, 110, 1570, 726), photoGrid_1b
+			);
+ 	
+		}
+		if (Event.current.Equals(Event.KeyboardEvent("p"))) showMessage= false;
+	}
+	
+	
+	void OnTriggerExit () {
+      showMessage = true;
+	}
+	
+	void Main () {
+		if (Input.anyKeyDown) showMessage = false;
+	}
+
+}

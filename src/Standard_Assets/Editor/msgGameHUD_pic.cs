@@ -1,0 +1,31 @@
+using UnityEngine;
+
+[System.Serializable]
+public class msgGame_LandGrid : MonoBehaviour {
+
+	public Texture2D photoGrid_landCamera_2;
+	public float nativeHorizontalResolution = 1920f;
+	public float nativeVerticalResolution = 1200f;
+	public bool showMessage = false;
+	public Rect someRect;
+	public string someMessage;
+	
+	void OnGUI () {
+		if (showMessage) {
+		GUI.Label(someRect, someMessage);
+  			GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(Screen.width / nativeHorizontalResolution, Screen.height / nativeVerticalResolution, 1));
+			GUI.Label (new Rect(Screen.width/3, 110, 1570, 726), photoGrid_landCamera_2);
+		}
+		if (Event.current.Equals(Event.KeyboardEvent("p"))) showMessage= false;
+	}
+
+	
+	void OnTriggerEnter () {
+      showMessage = true;
+	}
+	
+	void Main () {
+		if (Input.anyKeyDown) showMessage = false;
+	}
+
+}
