@@ -1,0 +1,6 @@
+using UnityEngine;
+
+namespace CompilerGenerated
+{
+	public delegate GameObject ClosestEnemyFinder();
+}
