@@ -74,6 +74,11 @@ public class Counter : MonoBehaviour
 
     public void click()
     {
+        if (Input.GetKeyDown(KeyCode.Mouse0))
+        {
+            mouse++;
+            sClosestPiece1.camClick++;
+        }
         if (Input.GetKeyDown(KeyCode.Mouse0) && RayCastSun8.hitStatus1 == 1)
         {
             if (RayCastSun8.hitStatus1 == 1 && sPoliceRiotPiece1_high.RiotPiece1 == 1)

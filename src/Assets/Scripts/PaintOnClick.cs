@@ -8,7 +8,7 @@ public class PaintOnClick : MonoBehaviour
 {
     public static Transform thePaintPrefab;
 
-    public static UnityScript.Lang.Array newBulb;
+    public static UnityScript.Lang.Array newBulb = new UnityScript.Lang.Array();
 
     public void Update()
     {
