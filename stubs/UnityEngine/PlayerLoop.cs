@@ -12,7 +12,7 @@ namespace UnityEngine
 	public static class PlayerLoop
 	{
 		static readonly HashSet<MonoBehaviour> started = new HashSet<MonoBehaviour>();
-		static readonly List<KeyValuePair<MonoBehaviour, IEnumerator>> coroutines = new List<KeyValuePair<MonoBehaviour, IEnumerator>>();
+		static readonly List<IEnumerator> coroutines = new List<IEnumerator>();
 		static readonly HashSet<KeyValuePair<Collider, Collider>> touching = new HashSet<KeyValuePair<Collider, Collider>>();
 
 		// Empties the scene for the next level.
@@ -44,6 +44,8 @@ namespace UnityEngine
 					}
 				}
 			}
+			IEnumerator[] waiting = coroutines.ToArray();
+			coroutines.Clear();
 			List<MonoBehaviour> fresh = scripts.FindAll(started.Add);
 			fresh.ForEach(s => Send(s, "Awake"));
 			fresh.ForEach(s => Send(s, "Main"));
@@ -52,15 +54,11 @@ namespace UnityEngine
 				IEnumerator routine = Send(s, "Start") as IEnumerator;
 				if (routine != null)
 				{
-					Step(s, routine);
+					Step(routine);
 				}
 			}
 			scripts.ForEach(s => Send(s, "Update"));
-			foreach (KeyValuePair<MonoBehaviour, IEnumerator> c in coroutines.ToArray())
-			{
-				coroutines.Remove(c);
-				Step(c.Key, c.Value);
-			}
+			Array.ForEach(waiting, Step);
 			Triggers(colliders);
 			Event.current = Input.NextEvent();
 			foreach (MonoBehaviour s in scripts)
@@ -71,13 +69,13 @@ namespace UnityEngine
 			Input.EndFrame();
 		}
 
-		static void Step(MonoBehaviour owner, IEnumerator routine)
+		static void Step(IEnumerator routine)
 		{
 			try
 			{
 				if (routine.MoveNext())
 				{
-					coroutines.Add(new KeyValuePair<MonoBehaviour, IEnumerator>(owner, routine));
+					coroutines.Add(routine);
 				}
 			}
 			catch (Exception e)
