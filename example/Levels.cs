@@ -18,24 +18,20 @@ public static class Levels
 	{
 		PlayerLoop.Clear();
 		Application.levelToLoad = null;
-		GameObject screen = new GameObject("Start screen");
 		switch (name)
 		{
 			case First:
-				Add<Intro>(screen);
+				Add<Intro>(new GameObject("Start screen"));
 				break;
 			case Start:
-				Add<Rules>(screen);
+				Add<Rules>(new GameObject("Start screen"));
 				break;
 			case Chinese:
-				Add<Chinese6Screen>(screen);
+				Add<Chinese6Screen>(new GameObject("Start screen"));
 				break;
 			case Street:
-				GameObject.scene.Remove(screen);
 				BuildStreet();
 				break;
-			default:
-				throw new ArgumentException("no level " + name);
 		}
 	}
 
