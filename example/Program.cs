@@ -24,7 +24,7 @@ static class Program
 		Play(1);
 
 		Say("The street loads with 'p' held (ChangeSkybox3/4), the camera on the ground tile \"1\"");
-		Look(GameObject.Find("1").transform.position);
+		Look("1");
 		Input.PressKey("p");
 		Play(1);
 		Show("RenderSettings.skybox", RenderSettings.skybox);
@@ -35,13 +35,13 @@ static class Program
 		Show("Counter.mouse / mouse1 / mouse2", Counter.mouse + " / " + Counter.mouse1 + " / " + Counter.mouse2);
 
 		Say("Gaze at sPoliceRiotPiece1, the nearest police piece, and photograph it");
-		Look(GameObject.Find("sPoliceRiotPiece1").transform.position);
+		Look("sPoliceRiotPiece1");
 		Play(2);
 		Show("hitStatus1..4", RayCastSun8.hitStatus1 + " " + RayCastSun8.hitStatus2 + " " + RayCastSun8.hitStatus3 + " " + RayCastSun8.hitStatus4);
 		Input.Click(512, 384);
 		Play(1);
 		Say("Gaze at sProtestorPieceB, the nearest protestor, and photograph it");
-		Look(GameObject.Find("sProtestorPieceB").transform.position);
+		Look("sProtestorPieceB");
 		Play(2);
 		Input.Click(512, 384);
 		Play(1);
@@ -59,7 +59,7 @@ static class Program
 		Say("Seven more camera clicks at the sky: ten in all stop the advancing police");
 		Transform police = GameObject.Find("sPoliceRiotPiece4").transform;
 		Show("sPoliceRiotPiece4", police.position + " facing " + police.forward + ", fspeed " + sPoliceForward1.fspeed);
-		Look(new Vector3(0, 60, 10));
+		eye.transform.rotation = Quaternion.Euler(-80, 0, 0);
 		Play(1);
 		for (int i = 0; i < 7; i++)
 		{
@@ -137,10 +137,9 @@ static class Program
 		Play(1);
 	}
 
-	static void Look(Vector3 point)
+	static void Look(string objectName)
 	{
-		Transform eye = Camera.main.transform;
-		eye.rotation = Quaternion.LookRotation(point - eye.position, Vector3.up);
+		Camera.main.transform.LookAt(GameObject.Find(objectName).transform, Vector3.up);
 	}
 
 	static void Say(string text)

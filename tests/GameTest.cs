@@ -51,8 +51,7 @@ public abstract class GameTest
 
 	protected static void Look(string objectName)
 	{
-		Transform eye = Camera.main.transform;
-		eye.rotation = Quaternion.LookRotation(GameObject.Find(objectName).transform.position - eye.position, Vector3.up);
+		Camera.main.transform.LookAt(GameObject.Find(objectName).transform, Vector3.up);
 	}
 
 	// The Player steps into the object's box, or back to where it started.
