@@ -127,6 +127,10 @@ static class Program
 		}
 		Show("Fern facing", GameObject.Find("Fern").transform.forward.ToString());
 		Show("Screenshot texture", GameObject.Find("Screenshot").GetComponent<Renderer>().material.mainTexture);
+		Say("Gaze at sPhotoJournalistPiece4, risen above the street");
+		Look("sPhotoJournalistPiece4");
+		Play(1);
+		Show("hitStatusW X Y Z", RayCastSun8.hitStatusW + " " + RayCastSun8.hitStatusX + " " + RayCastSun8.hitStatusY + " " + RayCastSun8.hitStatusZ);
 
 		Say("The Chinese_6 screen: a click beside its start button, then on it");
 		Levels.Load(Levels.Chinese);

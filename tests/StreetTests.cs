@@ -7,6 +7,9 @@ public class StreetTests : GameTest
 	[Fact]
 	public void GazeFlagsThePieceLookedAtAndClearsTheRestOfItsGroup()
 	{
+		Look("sPhotoJournalistPiece4");
+		Frames(1);
+		Assert.Equal(new[] { 0, 1, 0, 0 }, new[] { RayCastSun8.hitStatusW, RayCastSun8.hitStatusX, RayCastSun8.hitStatusY, RayCastSun8.hitStatusZ });
 		Look("sPoliceRiotPiece3");
 		Frames(1);
 		Look("sPoliceRiotPiece1");

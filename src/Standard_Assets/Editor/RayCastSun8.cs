@@ -118,9 +118,9 @@ public class RayCastSun8 : MonoBehaviour {
 			}
 			else if (hit.transform.name == "sPhotoJournalistPiece4")
 			{
-				hitStatusZ = 1;
+				hitStatusX = 1;
 				hitStatusW = 0;
-				hitStatusX = 0;
+				hitStatusZ = 0;
 				hitStatusY = 0;
 				print  ("I'm looking at " + hit.transform.name);
 			}
