@@ -84,12 +84,12 @@ static class Program
 			Play(1);
 		}
 		Show("skybox, fog, FPSWalker gravity / jumpSpeed", RenderSettings.skybox + ", " + RenderSettings.fog + ", " + walker.gravity + " / " + walker.jumpSpeed);
-		Say("'p' hides the land grid and photo pictures; 'm' removes the intercom menu");
+		Say("'p' hides the pictures and, while paused, changes the skybox (ChangeSkybox3/4); 'm' removes the intercom menu");
 		Input.PressKey("p");
 		Play(1);
 		Input.PressKey("m");
 		Play(1);
-		Show("msgGame_LandGrid / msgGameHUD_Photo3 showMessage, GameHUD10.isMenu", GameObject.Find("Land grid zone").GetComponent<msgGame_LandGrid>().showMessage + " / " + GameObject.Find("Photo zone").GetComponent<msgGameHUD_Photo3>().showMessage + ", " + GameObject.Find("Intercom zone").GetComponent<GameHUD10>().isMenu);
+		Show("msgGameHUD_Land / msgGame_LandGrid / msgGame_YellowWelcome / msgGameHUD_Photo3 showMessage, GameHUD10.isMenu, skybox", GameObject.Find("Land zone").GetComponent<msgGameHUD_Land>().showMessage + " / " + GameObject.Find("Land grid zone").GetComponent<msgGame_LandGrid>().showMessage + " / " + GameObject.Find("Welcome zone").GetComponent<msgGame_YellowWelcome>().showMessage + " / " + GameObject.Find("Photo zone").GetComponent<msgGameHUD_Photo3>().showMessage + ", " + GameObject.Find("Intercom zone").GetComponent<GameHUD10>().isMenu + ", " + RenderSettings.skybox);
 
 		Say("The GUI controls: Start!, RepeatButton held, text field typed into, toggle, toolbar, slider, scroll view");
 		Input.Click(50, 45);

@@ -28,8 +28,14 @@ public class ZoneTests : GameTest
 	}
 
 	[Fact]
-	public void PHeldAsTheStreetLoadsChangesTheSkyboxWhilePaused()
+	public void PDuringPlayChangesTheSkyboxWhilePaused()
 	{
+		Frames(1);
+		Script<ChangeSkybox4>("Pause sky").isPaused = false;
+		Input.PressKey("p");
+		Frames(1);
+		Assert.Equal("ChangeSkybox3.skyboxMaterial2", RenderSettings.skybox.name);
+		Script<ChangeSkybox4>("Pause sky").isPaused = true;
 		Input.PressKey("p");
 		Frames(1);
 		Assert.Equal("ChangeSkybox4.skyboxMaterial2", RenderSettings.skybox.name);
@@ -132,8 +138,9 @@ public class ZoneTests : GameTest
 	[InlineData("Land grid zone", typeof(msgGame_LandGrid))]
 	[InlineData("Welcome zone", typeof(msgGame_YellowWelcome))]
 	[InlineData("Photo zone", typeof(msgGameHUD_Photo3))]
-	public void KeyHeldAsTheStreetLoadsHidesThePicture(string zone, Type script)
+	public void AnyKeyDuringPlayHidesThePicture(string zone, Type script)
 	{
+		Frames(1);
 		Component message = GameObject.Find(zone).GetComponent(script);
 		FieldInfo shown = script.GetField("showMessage");
 		shown.SetValue(message, true);

@@ -10,7 +10,7 @@ public class ChangeSkybox4 : MonoBehaviour
 
     public bool isPaused;
 
-    public void Main()
+    public void Update()
     {
         if (Input.GetKeyDown("p") && isPaused)
         {

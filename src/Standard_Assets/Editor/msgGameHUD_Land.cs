@@ -25,7 +25,7 @@ public class msgGameHUD_Land : MonoBehaviour {
       showMessage = true;
 	}
 	
-	void Main () {
+	void Update () {
 		if (Input.anyKeyDown) showMessage = false;
 	}
 

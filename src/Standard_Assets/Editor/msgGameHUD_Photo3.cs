@@ -26,7 +26,7 @@ public class msgGameHUD_Photo3 : MonoBehaviour {
       showMessage = true;
 	}
 	
-	void Main () {
+	void Update () {
 		if (Input.anyKeyDown) showMessage = false;
 	}
 

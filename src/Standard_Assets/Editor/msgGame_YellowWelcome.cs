@@ -27,7 +27,7 @@ public class msgGame_YellowWelcome : MonoBehaviour {
       showMessage = true;
 	}
 	
-	void Main () {
+	void Update () {
 		if (Input.anyKeyDown) showMessage = false;
 	}
 

@@ -24,7 +24,7 @@ public class msgGame_LandGrid : MonoBehaviour {
       showMessage = true;
 	}
 	
-	void Main () {
+	void Update () {
 		if (Input.anyKeyDown) showMessage = false;
 	}
 
