@@ -17,6 +17,17 @@ public class StartScreenTests : GameTest
 	}
 
 	[Fact]
+	public void RulesStartButtonLiesInsideTheNativeScreen()
+	{
+		Screen.width = 1920;
+		Screen.height = 1200;
+		Levels.Load(Levels.Start);
+		Input.Click(1200, 1150);
+		Frames(1);
+		Assert.Equal(Levels.Street, Application.levelToLoad);
+	}
+
+	[Fact]
 	public void ClickBesideTheStartButtonLoadsNothing()
 	{
 		Levels.Load(Levels.First);

@@ -17,7 +17,7 @@ public class Rules : MonoBehaviour {
 		GUI.Label(new Rect(0,0,1920,1200), startPoster);
 		
 		
-		if (GUI.Button(new Rect(Screen.width/2+175,Screen.height/2+765,200,100), startButton))
+		if (GUI.Button(new Rect(Screen.width/2+175,1075,200,100), startButton))
 		{
             Application.LoadLevel("Jay7-BupdatedLamp");
         }
