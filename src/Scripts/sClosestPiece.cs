@@ -10,10 +10,8 @@ public class sClosestPiece : MonoBehaviour
 
 	public void Update()
 	{
-        sClosestPiece _this = this;
-        GameObject gameObject = null;
-        gameObject = _this.FindClosestEnemy();
-        if (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(new CompilerGenerated.ClosestEnemyFinder(this.FindClosestEnemy), null) && gameObject != null && gameObject.name == "sPoliceRiotPiece2")
+        GameObject closest = this.FindClosestEnemy();
+        if (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(new CompilerGenerated.ClosestEnemyFinder(this.FindClosestEnemy), null) && closest != null && closest.name == "sPoliceRiotPiece2")
         {
             MonoBehaviour.print("Riot!");
         }
@@ -21,21 +19,21 @@ public class sClosestPiece : MonoBehaviour
 
 	public GameObject FindClosestEnemy()
 	{
-		GameObject[] array = GameObject.FindGameObjectsWithTag("RiotPolice") as GameObject[];
-		float single = float.PositiveInfinity;
-		Vector3 vector3 = this.transform.position;
-		GameObject gameObject = null;
-		foreach (GameObject _transform_position in array)
+		GameObject[] pieces = GameObject.FindGameObjectsWithTag("RiotPolice");
+		float distance = float.PositiveInfinity;
+		Vector3 position = this.transform.position;
+		GameObject closest = null;
+		foreach (GameObject piece in pieces)
 		{
-			Vector3 vector31 = _transform_position.transform.position - vector3;
-			float single1 = vector31.sqrMagnitude;
-			if (single1 < single)
+			Vector3 diff = piece.transform.position - position;
+			float curDistance = diff.sqrMagnitude;
+			if (curDistance < distance)
 			{
-				gameObject = _transform_position;
-				single = single1;
+				closest = piece;
+				distance = curDistance;
 			}
 		}
-		return gameObject;
+		return closest;
 	}
 
 	public void Main()

@@ -38,52 +38,50 @@ public class sClosestPiece1 : MonoBehaviour
 
 	public void Update()
 	{
-        sClosestPiece1 _this = this;
-        _this.FindClosestEnemy();
-        _this.pFindClosestEnemy();
-        _this.FindClosestEnemy2();
-        _this.pFindClosestEnemy2();
-        _this.FindClosestEnemy3();
-        _this.pFindClosestEnemy3();
+        this.FindClosestEnemy();
+        this.pFindClosestEnemy();
+        this.FindClosestEnemy2();
+        this.pFindClosestEnemy2();
+        this.FindClosestEnemy3();
+        this.pFindClosestEnemy3();
     }
 
 	public void pFindClosestEnemy()
 	{
-        sClosestPiece1 _this = this;
-        if (_this.FindClosestEnemy().name == "sPoliceRiotPiece1")
+        if (this.FindClosestEnemy().name == "sPoliceRiotPiece1")
         {
             sClosestPiece1.PoliceRiotPiece1 = 2;
             sClosestPiece1.PoliceRiotPiece2 = 1;
             sClosestPiece1.PoliceRiotPiece3 = 1;
             sClosestPiece1.PoliceRiotPiece4 = 1;
         }
-        else if (_this.FindClosestEnemy().name != "sPoliceRiotPiece1")
+        else if (this.FindClosestEnemy().name != "sPoliceRiotPiece1")
         {
             sClosestPiece1.PoliceRiotPiece1 = 1;
         }
-        if (_this.FindClosestEnemy().name == "sPoliceRiotPiece2")
+        if (this.FindClosestEnemy().name == "sPoliceRiotPiece2")
         {
             sClosestPiece1.PoliceRiotPiece2 = 2;
             sClosestPiece1.PoliceRiotPiece1 = 1;
             sClosestPiece1.PoliceRiotPiece3 = 1;
             sClosestPiece1.PoliceRiotPiece4 = 1;
         }
-        else if (_this.FindClosestEnemy().name != "sPoliceRiotPiece2")
+        else if (this.FindClosestEnemy().name != "sPoliceRiotPiece2")
         {
             sClosestPiece1.PoliceRiotPiece2 = 1;
         }
-        if (_this.FindClosestEnemy().name == "sPoliceRiotPiece3")
+        if (this.FindClosestEnemy().name == "sPoliceRiotPiece3")
         {
             sClosestPiece1.PoliceRiotPiece3 = 2;
             sClosestPiece1.PoliceRiotPiece1 = 1;
             sClosestPiece1.PoliceRiotPiece2 = 1;
             sClosestPiece1.PoliceRiotPiece4 = 1;
         }
-        else if (_this.FindClosestEnemy().name != "sPoliceRiotPiece3")
+        else if (this.FindClosestEnemy().name != "sPoliceRiotPiece3")
         {
             sClosestPiece1.PoliceRiotPiece3 = 1;
         }
-        if (_this.FindClosestEnemy().name == "sPoliceRiotPiece4")
+        if (this.FindClosestEnemy().name == "sPoliceRiotPiece4")
         {
             sClosestPiece1.PoliceRiotPiece4 = 2;
             sClosestPiece1.PoliceRiotPiece1 = 1;
@@ -91,7 +89,7 @@ public class sClosestPiece1 : MonoBehaviour
             sClosestPiece1.PoliceRiotPiece3 = 1;
             return;
         }
-        if (_this.FindClosestEnemy().name != "sPoliceRiotPiece4")
+        if (this.FindClosestEnemy().name != "sPoliceRiotPiece4")
         {
             sClosestPiece1.PoliceRiotPiece4 = 1;
         }
@@ -99,41 +97,40 @@ public class sClosestPiece1 : MonoBehaviour
 
 	public void pFindClosestEnemy2()
 	{
-        sClosestPiece1 _this = this;
-        if (_this.FindClosestEnemy2().name == "sProtestorPieceA")
+        if (this.FindClosestEnemy2().name == "sProtestorPieceA")
         {
             sClosestPiece1.ProtestorPieceA = 2;
             sClosestPiece1.ProtestorPieceB = 1;
             sClosestPiece1.ProtestorPieceC = 1;
             sClosestPiece1.ProtestorPieceD = 1;
         }
-        else if (_this.FindClosestEnemy2().name != "sProtestorPieceA")
+        else if (this.FindClosestEnemy2().name != "sProtestorPieceA")
         {
             sClosestPiece1.ProtestorPieceA = 1;
         }
-        if (_this.FindClosestEnemy2().name == "sProtestorPieceB")
+        if (this.FindClosestEnemy2().name == "sProtestorPieceB")
         {
             sClosestPiece1.ProtestorPieceB = 2;
             sClosestPiece1.ProtestorPieceA = 1;
             sClosestPiece1.ProtestorPieceC = 1;
             sClosestPiece1.ProtestorPieceD = 1;
         }
-        else if (_this.FindClosestEnemy2().name != "sProtestorPieceB")
+        else if (this.FindClosestEnemy2().name != "sProtestorPieceB")
         {
             sClosestPiece1.ProtestorPieceB = 1;
         }
-        if (_this.FindClosestEnemy2().name == "sProtestorPieceC")
+        if (this.FindClosestEnemy2().name == "sProtestorPieceC")
         {
             sClosestPiece1.ProtestorPieceC = 2;
             sClosestPiece1.ProtestorPieceA = 1;
             sClosestPiece1.ProtestorPieceB = 1;
             sClosestPiece1.ProtestorPieceD = 1;
         }
-        else if (_this.FindClosestEnemy2().name != "sProtestorPieceC")
+        else if (this.FindClosestEnemy2().name != "sProtestorPieceC")
         {
             sClosestPiece1.ProtestorPieceC = 1;
         }
-        if (_this.FindClosestEnemy2().name == "sProtestorPieceD")
+        if (this.FindClosestEnemy2().name == "sProtestorPieceD")
         {
             sClosestPiece1.ProtestorPieceD = 2;
             sClosestPiece1.ProtestorPieceA = 1;
@@ -141,7 +138,7 @@ public class sClosestPiece1 : MonoBehaviour
             sClosestPiece1.ProtestorPieceC = 1;
             return;
         }
-        if (_this.FindClosestEnemy2().name != "sProtestorPieceD")
+        if (this.FindClosestEnemy2().name != "sProtestorPieceD")
         {
             sClosestPiece1.ProtestorPieceD = 1;
         }
@@ -149,41 +146,40 @@ public class sClosestPiece1 : MonoBehaviour
 
 	public void pFindClosestEnemy3()
 	{
-        sClosestPiece1 _this = this;
-        if (_this.FindClosestEnemy3().name == "sPhotoJournalistPiece1")
+        if (this.FindClosestEnemy3().name == "sPhotoJournalistPiece1")
         {
             sClosestPiece1.PhotoJournalistPiece1 = 2;
             sClosestPiece1.PhotoJournalistPiece2 = 1;
             sClosestPiece1.PhotoJournalistPiece3 = 1;
             sClosestPiece1.PhotoJournalistPiece4 = 1;
         }
-        else if (_this.FindClosestEnemy3().name != "sPhotoJournalistPiece1")
+        else if (this.FindClosestEnemy3().name != "sPhotoJournalistPiece1")
         {
             sClosestPiece1.PhotoJournalistPiece1 = 1;
         }
-        if (_this.FindClosestEnemy3().name == "sPhotoJournalistPiece2")
+        if (this.FindClosestEnemy3().name == "sPhotoJournalistPiece2")
         {
             sClosestPiece1.PhotoJournalistPiece2 = 2;
             sClosestPiece1.PhotoJournalistPiece1 = 1;
             sClosestPiece1.PhotoJournalistPiece3 = 1;
             sClosestPiece1.PhotoJournalistPiece4 = 1;
         }
-        else if (_this.FindClosestEnemy3().name != "sPhotoJournalistPiece2")
+        else if (this.FindClosestEnemy3().name != "sPhotoJournalistPiece2")
         {
             sClosestPiece1.PhotoJournalistPiece2 = 1;
         }
-        if (_this.FindClosestEnemy3().name == "sPhotoJournalistPiece3")
+        if (this.FindClosestEnemy3().name == "sPhotoJournalistPiece3")
         {
             sClosestPiece1.PhotoJournalistPiece3 = 2;
             sClosestPiece1.PhotoJournalistPiece1 = 1;
             sClosestPiece1.PhotoJournalistPiece2 = 1;
             sClosestPiece1.PhotoJournalistPiece4 = 1;
         }
-        else if (_this.FindClosestEnemy3().name != "sPhotoJournalistPiece3")
+        else if (this.FindClosestEnemy3().name != "sPhotoJournalistPiece3")
         {
             sClosestPiece1.PhotoJournalistPiece3 = 1;
         }
-        if (_this.FindClosestEnemy3().name == "sPhotoJournalistPiece4")
+        if (this.FindClosestEnemy3().name == "sPhotoJournalistPiece4")
         {
             sClosestPiece1.PhotoJournalistPiece4 = 2;
             sClosestPiece1.PhotoJournalistPiece1 = 1;
@@ -191,7 +187,7 @@ public class sClosestPiece1 : MonoBehaviour
             sClosestPiece1.PhotoJournalistPiece3 = 1;
             return;
         }
-        if (_this.FindClosestEnemy3().name != "sPhotoJournalistPiece4")
+        if (this.FindClosestEnemy3().name != "sPhotoJournalistPiece4")
         {
             sClosestPiece1.PhotoJournalistPiece4 = 1;
         }
@@ -199,68 +195,63 @@ public class sClosestPiece1 : MonoBehaviour
 
 	public GameObject FindClosestEnemy3()
 	{
-		GameObject[] gameObjectArray = null;
-		gameObjectArray = GameObject.FindGameObjectsWithTag("PhotoJournalist") as GameObject[];
-		GameObject gameObject = null;
-		float single = float.PositiveInfinity;
-		Vector3 vector3 = this.transform.position;
-		foreach (GameObject _this_transform_position in gameObjectArray)
+		GameObject[] pieces = GameObject.FindGameObjectsWithTag("PhotoJournalist");
+		GameObject closest = null;
+		float distance = float.PositiveInfinity;
+		Vector3 position = this.transform.position;
+		foreach (GameObject piece in pieces)
 		{
-			Vector3 vector31 = _this_transform_position.transform.position - vector3;
-			float single1 = vector31.sqrMagnitude;
-			if (single1 < single)
+			Vector3 diff = piece.transform.position - position;
+			float curDistance = diff.sqrMagnitude;
+			if (curDistance < distance)
 			{
-				gameObject = _this_transform_position;
-				single = single1;
+				closest = piece;
+				distance = curDistance;
 			}
 		}
-		return gameObject;
+		return closest;
 	}
 
 	public GameObject FindClosestEnemy2()
 	{
-		GameObject[] gameObjectArray = null;
-		gameObjectArray = GameObject.FindGameObjectsWithTag("StudentProtestorY") as GameObject[];
-		GameObject gameObject = null;
-		float single = float.PositiveInfinity;
-		Vector3 vector3 = this.transform.position;
-		foreach (GameObject _this_transform_position in gameObjectArray)
+		GameObject[] pieces = GameObject.FindGameObjectsWithTag("StudentProtestorY");
+		GameObject closest = null;
+		float distance = float.PositiveInfinity;
+		Vector3 position = this.transform.position;
+		foreach (GameObject piece in pieces)
 		{
-			Vector3 vector31 = _this_transform_position.transform.position - vector3;
-			float single1 = vector31.sqrMagnitude;
-			if (single1 < single)
+			Vector3 diff = piece.transform.position - position;
+			float curDistance = diff.sqrMagnitude;
+			if (curDistance < distance)
 			{
-				gameObject = _this_transform_position;
-				single = single1;
+				closest = piece;
+				distance = curDistance;
 			}
 		}
-		return gameObject;
+		return closest;
 	}
 
 	public GameObject FindClosestEnemy()
 	{
-		GameObject[] gameObjectArray = null;
-		gameObjectArray = GameObject.FindGameObjectsWithTag("RiotPolice") as GameObject[];
-		GameObject gameObject = null;
-		float single = float.PositiveInfinity;
-		Vector3 vector3 = this.transform.position;
-		foreach (GameObject _this_transform_position in gameObjectArray)
+		GameObject[] pieces = GameObject.FindGameObjectsWithTag("RiotPolice");
+		GameObject closest = null;
+		float distance = float.PositiveInfinity;
+		Vector3 position = this.transform.position;
+		foreach (GameObject piece in pieces)
 		{
-			Vector3 vector31 = _this_transform_position.transform.position - vector3;
-			float single1 = vector31.sqrMagnitude;
-			if (single1 < single)
+			Vector3 diff = piece.transform.position - position;
+			float curDistance = diff.sqrMagnitude;
+			if (curDistance < distance)
 			{
-				gameObject = _this_transform_position;
-				single = single1;
+				closest = piece;
+				distance = curDistance;
 			}
 		}
-		return gameObject;
+		return closest;
 	}
 
 	public void Main()
 	{
-        sClosestPiece1 ss = this;
-        GameObject gameObject = ss.FindClosestEnemy();
         sClosestPiece1.policeRiotPieceCount = checked(sPoliceRiotPiece1_high.RiotPiece1 + sPoliceRiotPiece2_high.RiotPiece2 + sPoliceRiotPiece3_high.RiotPiece3 + sPoliceRiotPiece4_high.RiotPiece4);
     }
 }
