@@ -12,8 +12,7 @@ public class sMovePiece1Left : MonoBehaviour
 	{
 		if (Time.time <= 25f)
 		{
-			float single = Time.deltaTime * -1f;
-			this.transform.Translate(single, 0f, 0f);
+			this.transform.Translate(Time.deltaTime * -1f, 0f, 0f);
 		}
 	}
 

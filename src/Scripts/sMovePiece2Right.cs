@@ -12,8 +12,7 @@ public class sMovePiece2Right : MonoBehaviour
 	{
 		if (Time.time <= 25f)
 		{
-			float single = Time.deltaTime * 1f;
-			this.transform.Translate(0f, 0f, single);
+			this.transform.Translate(0f, 0f, Time.deltaTime * 1f);
 		}
 	}
 

@@ -12,8 +12,7 @@ public class sMovePieceUp : MonoBehaviour
 	{
 		if (Time.time <= 20f)
 		{
-			float single = Time.deltaTime * 1f;
-			this.transform.Translate(0f, single, 0f);
+			this.transform.Translate(0f, Time.deltaTime * 1f, 0f);
 		}
 	}
 

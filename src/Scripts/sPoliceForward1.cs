@@ -22,9 +22,7 @@ public class sPoliceForward1 : MonoBehaviour
 	{
 		if (sPoliceForward1.fspeed >= 0 && sPoliceForward1.fspeed <= 10)
 		{
-			int stauses = sPoliceForward1.fspeed;
-			int cameraClicks = sClosestPiece1.camClick;
-			sPoliceForward1.fspeed = checked(stauses - cameraClicks / 10);
+			sPoliceForward1.fspeed = checked(sPoliceForward1.fspeed - sClosestPiece1.camClick / 10);
 		}
 		if (sClosestPiece1.camClick == 10)
 		{
@@ -34,8 +32,7 @@ public class sPoliceForward1 : MonoBehaviour
 		}
 		if (Time.time <= 10f)
 		{
-			float single = Time.deltaTime * (float)sPoliceForward1.fspeed;
-			this.transform.Translate(0f, single, 0f);
+			this.transform.Translate(0f, Time.deltaTime * sPoliceForward1.fspeed, 0f);
 		}
 	}
 
