@@ -11,7 +11,7 @@ public class sClosestPiece : MonoBehaviour
 	public void Update()
 	{
         GameObject closest = this.FindClosestEnemy();
-        if (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(new CompilerGenerated.ClosestEnemyFinder(this.FindClosestEnemy), null) && closest != null && closest.name == "sPoliceRiotPiece2")
+        if (new CompilerGenerated.ClosestEnemyFinder(this.FindClosestEnemy) != null && closest != null && closest.name == "sPoliceRiotPiece2")
         {
             MonoBehaviour.print("Riot!");
         }

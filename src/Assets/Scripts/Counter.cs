@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityScript.Lang;
 
@@ -68,8 +67,8 @@ public class Counter : MonoBehaviour
 
     public void OnGUI()
     {
-        GUI.Button(new Rect((float)96, (float)50, (float)256, (float)128), angryBarBox[RuntimeServices.NormalizeArrayIndex(angryBarBox, mouse2)], GUIStyle.none);
-        GUI.Button(new Rect((float)96, (float)24, (float)256, (float)128), niceBarBox[RuntimeServices.NormalizeArrayIndex(niceBarBox, mouse1)], GUIStyle.none);
+        GUI.Button(new Rect((float)96, (float)50, (float)256, (float)128), angryBarBox[mouse2], GUIStyle.none);
+        GUI.Button(new Rect((float)96, (float)24, (float)256, (float)128), niceBarBox[mouse1], GUIStyle.none);
     }
 
     public void click()
@@ -84,52 +83,52 @@ public class Counter : MonoBehaviour
             if (RayCastSun8.hitStatus1 == 1 && sPoliceRiotPiece1_high.RiotPiece1 == 1)
             {
                 mouse1++;
-                print(RuntimeServices.op_Addition("mBlue 1__", mouse1));
+                print("mBlue 1__" + mouse1);
             }
         }
         else if (Input.GetKeyDown(KeyCode.Mouse0) && RayCastSun8.hitStatusA == 1 && RayCastSun8.hitStatusA == 1 && sProtestorPieceA_high.ProtestorA == 1)
         {
             mouse2++;
-            print(RuntimeServices.op_Addition("mRed 1__", mouse2));
+            print("mRed 1__" + mouse2);
         }
         if (Input.GetKeyDown(KeyCode.Mouse0) && RayCastSun8.hitStatusB == 1)
         {
             if (RayCastSun8.hitStatusB == 1 && sProtestorPieceB_high.ProtestorB == 1)
             {
                 mouse2++;
-                print(RuntimeServices.op_Addition("mRed 2__", mouse2));
+                print("mRed 2__" + mouse2);
             }
         }
         else if (Input.GetKeyDown(KeyCode.Mouse0) && RayCastSun8.hitStatus2 == 1 && RayCastSun8.hitStatus2 == 1 && sPoliceRiotPiece2_high.RiotPiece2 == 1)
         {
             mouse1++;
-            print(RuntimeServices.op_Addition("mBlue 2__", mouse1));
+            print("mBlue 2__" + mouse1);
         }
         if (Input.GetKeyDown(KeyCode.Mouse0) && RayCastSun8.hitStatus3 == 1)
         {
             if (RayCastSun8.hitStatus3 == 1 && sPoliceRiotPiece3_high.RiotPiece3 == 1)
             {
                 mouse1++;
-                print(RuntimeServices.op_Addition("mBlue 3__", mouse1));
+                print("mBlue 3__" + mouse1);
             }
         }
         else if (Input.GetKeyDown(KeyCode.Mouse0) && RayCastSun8.hitStatusC == 1 && RayCastSun8.hitStatusC == 1 && sProtestorPieceC_high.ProtestorC == 1)
         {
             mouse2++;
-            print(RuntimeServices.op_Addition("mRed 3__", mouse2));
+            print("mRed 3__" + mouse2);
         }
         if (Input.GetKeyDown(KeyCode.Mouse0) && RayCastSun8.hitStatus4 == 1)
         {
             if (RayCastSun8.hitStatus4 == 1 && sPoliceRiotPiece4_high.RiotPiece4 == 1)
             {
                 mouse1++;
-                print(RuntimeServices.op_Addition("mBlue 4__", mouse1));
+                print("mBlue 4__" + mouse1);
             }
         }
         else if (Input.GetKeyDown(KeyCode.Mouse0) && RayCastSun8.hitStatusD == 1 && RayCastSun8.hitStatusD == 1 && sProtestorPieceD_high.ProtestorD == 1)
         {
             mouse2++;
-            print(RuntimeServices.op_Addition("mRed 4__", mouse2));
+            print("mRed 4__" + mouse2);
         }
     }
 

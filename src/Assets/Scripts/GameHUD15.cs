@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using Boo.Lang;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityScript.Lang;
 

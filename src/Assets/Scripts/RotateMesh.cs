@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityScript.Lang;
 
@@ -13,13 +12,8 @@ public class RotateMesh : MonoBehaviour
 
     public void Update()
     {
-        UnityRuntimeServices.Invoke(GameObject.Find("Fern").GetComponent(typeof(Transform)), "Rotate", new object[3]
-        {
-            0,
-            speed * Time.deltaTime,
-            0
-        }, typeof(MonoBehaviour));
-        Debug.Log(RuntimeServices.GetProperty(GetComponent(typeof(DataClass)), "test1"));
+        GameObject.Find("Fern").GetComponent<Transform>().Rotate(0, speed * Time.deltaTime, 0);
+        Debug.Log(GetComponent<DataClass>().test1);
     }
 
     public void Main()

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using Boo.Lang;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityScript.Lang;
 
@@ -67,7 +66,7 @@ public class ScreenshotLoader : MonoBehaviour
                         break;
                     case 2:
                         {
-                            CurrentRequest.LoadImageIntoTexture((Texture2D)RuntimeServices.Coerce(Owner.renderer.material.mainTexture, typeof(Texture2D)));
+                            CurrentRequest.LoadImageIntoTexture((Texture2D)Owner.renderer.material.mainTexture);
                             CurrentRequest = new WWW(Owner.url);
                             result = Yield(2, CurrentRequest);
                             break;
