@@ -29,9 +29,9 @@ public class Counter : MonoBehaviour
 
     private bool angryAudioPlayed = false;
 
-    public Vector2 pos = new Vector2((float)20, (float)40);
+    public Vector2 pos = new Vector2(20, 40);
 
-    public Vector2 size = new Vector2((float)300, (float)200);
+    public Vector2 size = new Vector2(300, 200);
 
     public Texture2D bgImage;
 
@@ -67,8 +67,8 @@ public class Counter : MonoBehaviour
 
     public void OnGUI()
     {
-        GUI.Button(new Rect((float)96, (float)50, (float)256, (float)128), angryBarBox[mouse2], GUIStyle.none);
-        GUI.Button(new Rect((float)96, (float)24, (float)256, (float)128), niceBarBox[mouse1], GUIStyle.none);
+        GUI.Button(new Rect(96, 50, 256, 128), angryBarBox[mouse2], GUIStyle.none);
+        GUI.Button(new Rect(96, 24, 256, 128), niceBarBox[mouse1], GUIStyle.none);
     }
 
     public void click()

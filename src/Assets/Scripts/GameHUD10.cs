@@ -7,7 +7,7 @@ public class GameHUD10 : MonoBehaviour
 {
     private string textFieldString = "text field";
 
-    private Rect windowRect = new Rect((float)(Screen.width / 2 - 50), (float)(Screen.height / 3), (float)400, (float)40);
+    private Rect windowRect = new Rect(Screen.width / 2 - 50, Screen.height / 3, 400, 40);
 
     public bool showMessage;
 
@@ -24,7 +24,7 @@ public class GameHUD10 : MonoBehaviour
         if (showMessage && isMenu)
         {
             windowRect = GUI.Window(0, windowRect, WindowFunction, "Press 'return' to record screenshots anytime day or night");
-            GUI.Label(new Rect((float)(Screen.width / 2 + 45), (float)(Screen.height / 3 + 20), (float)400, (float)40), "Press 'm' to remove this menu");
+            GUI.Label(new Rect(Screen.width / 2 + 45, Screen.height / 3 + 20, 400, 40), "Press 'm' to remove this menu");
             if (Input.GetKeyDown("m"))
             {
                 if (isMenu)
@@ -51,7 +51,7 @@ public class GameHUD10 : MonoBehaviour
 
     public void WindowFunction(int windowID)
     {
-        GUI.Label(new Rect((float)50, (float)250, (float)300, (float)30), "(This Is A Label In A Window!)");
+        GUI.Label(new Rect(50, 250, 300, 30), "(This Is A Label In A Window!)");
     }
 
     public void Main()

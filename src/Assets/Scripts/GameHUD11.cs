@@ -7,7 +7,7 @@ public class GameHUD11 : MonoBehaviour
 {
     private string textFieldString = "text field";
 
-    private Rect windowRect = new Rect((float)(Screen.width / 1), (float)(Screen.height / 1), (float)400, (float)40);
+    private Rect windowRect = new Rect(Screen.width / 1, Screen.height / 1, 400, 40);
 
     public bool showMessage;
 
@@ -22,12 +22,12 @@ public class GameHUD11 : MonoBehaviour
     public void OnGUI()
     {
         windowRect = GUI.Window(0, windowRect, WindowFunction, "Press 'return' to record screenshots anytime day or night !!!!!");
-        GUI.Label(new Rect((float)(Screen.width / 2 + 45), (float)(Screen.height / 3 + 20), (float)400, (float)40), "Press 'm' to remove this menu");
+        GUI.Label(new Rect(Screen.width / 2 + 45, Screen.height / 3 + 20, 400, 40), "Press 'm' to remove this menu");
     }
 
     public void WindowFunction(int windowID)
     {
-        GUI.Label(new Rect((float)50, (float)250, (float)600, (float)300), "(This Is A Label In A Window!)");
+        GUI.Label(new Rect(50, 250, 600, 300), "(This Is A Label In A Window!)");
     }
 
     public void Main()

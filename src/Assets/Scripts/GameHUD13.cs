@@ -12,7 +12,7 @@ public class GameHUD13 : MonoBehaviour
 
     public void OnGUI()
     {
-        selectionGridInt = GUI.SelectionGrid(new Rect((float)(Screen.width / 3), (float)(Screen.height / 3), (float)(Screen.width / 5), (float)(Screen.height / 5)), selectionGridInt, (Texture[])textureStrings, 4);
+        selectionGridInt = GUI.SelectionGrid(new Rect(Screen.width / 3, Screen.height / 3, Screen.width / 5, Screen.height / 5), selectionGridInt, textureStrings, 4);
     }
 
     public void Main()

@@ -20,7 +20,7 @@ public class GameHUD14 : MonoBehaviour
 
     public void OnGUI()
     {
-        selectionGridInt = GUI.SelectionGrid(new Rect((float)(Screen.width - Screen.width / 3), (float)(Screen.height - Screen.height / 3), (float)(Screen.width / 3), (float)(Screen.height / 3)), selectionGridInt, (Texture[])image1, 1);
+        selectionGridInt = GUI.SelectionGrid(new Rect(Screen.width - Screen.width / 3, Screen.height - Screen.height / 3, Screen.width / 3, Screen.height / 3), selectionGridInt, image1, 1);
     }
 
     public IEnumerator Start()
@@ -75,7 +75,7 @@ public class GameHUD14 : MonoBehaviour
                     case 2:
                         {
                             Owner.image1[0] = Request.texture;
-                            Yield(1, (WWW)null);
+                            Yield(1, null);
                             break;
                         }
                 }

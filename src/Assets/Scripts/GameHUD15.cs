@@ -20,8 +20,8 @@ public class GameHUD15 : MonoBehaviour
 
     public void OnGUI()
     {
-        selectionGridInt = GUI.SelectionGrid(new Rect((float)(Screen.width / 3), (float)(Screen.height / 3), (float)(Screen.width / 2), (float)(Screen.height / 2)), selectionGridInt, (Texture[])textureStrings, 4);
-        GUI.DrawTexture(new Rect((float)10, (float)10, (float)(Screen.width / 5), (float)(Screen.height / 5)), textureStrings[0], ScaleMode.ScaleToFit, true, 10f);
+        selectionGridInt = GUI.SelectionGrid(new Rect(Screen.width / 3, Screen.height / 3, Screen.width / 2, Screen.height / 2), selectionGridInt, textureStrings, 4);
+        GUI.DrawTexture(new Rect(10, 10, Screen.width / 5, Screen.height / 5), textureStrings[0], ScaleMode.ScaleToFit, true, 10f);
     }
 
     public IEnumerator Start()
@@ -76,7 +76,7 @@ public class GameHUD15 : MonoBehaviour
                     case 2:
                         {
                             Owner.textureStrings[1] = Request.texture;
-                            Yield(1, (WWW)null);
+                            Yield(1, null);
                             break;
                         }
                 }
