@@ -37,9 +37,9 @@ public class GameHUD14 : MonoBehaviour
     {
         internal GameHUD14 Owner;
 
-        public ImageLoadGenerator(GameHUD14 self_)
+        public ImageLoadGenerator(GameHUD14 owner)
         {
-            Owner = self_;
+            Owner = owner;
         }
 
         public override System.Collections.Generic.IEnumerator<WWW> GetEnumerator()
@@ -54,14 +54,14 @@ public class GameHUD14 : MonoBehaviour
 
             internal GameHUD14 Owner;
 
-            public ImageLoadEnumerator(GameHUD14 self_)
+            public ImageLoadEnumerator(GameHUD14 owner)
             {
-                Owner = self_;
+                Owner = owner;
             }
 
             public override bool MoveNext()
             {
-                bool result = default(bool);
+                bool result = false;
                 switch (_state)
                 {
                     case 0:

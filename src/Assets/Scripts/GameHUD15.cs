@@ -38,9 +38,9 @@ public class GameHUD15 : MonoBehaviour
     {
         internal GameHUD15 Owner;
 
-        public TextureLoadGenerator(GameHUD15 self_)
+        public TextureLoadGenerator(GameHUD15 owner)
         {
-            Owner = self_;
+            Owner = owner;
         }
 
         public override System.Collections.Generic.IEnumerator<WWW> GetEnumerator()
@@ -55,14 +55,14 @@ public class GameHUD15 : MonoBehaviour
 
             internal GameHUD15 Owner;
 
-            public TextureLoadEnumerator(GameHUD15 self_)
+            public TextureLoadEnumerator(GameHUD15 owner)
             {
-                Owner = self_;
+                Owner = owner;
             }
 
             public override bool MoveNext()
             {
-                bool result = default(bool);
+                bool result = false;
                 switch (_state)
                 {
                     case 0:

@@ -28,9 +28,9 @@ public class ScreenshotLoader : MonoBehaviour
     {
         internal ScreenshotLoader Owner;
 
-        public ScreenshotLoadGenerator(ScreenshotLoader self_)
+        public ScreenshotLoadGenerator(ScreenshotLoader owner)
         {
-            Owner = self_;
+            Owner = owner;
         }
 
         public override System.Collections.Generic.IEnumerator<WWW> GetEnumerator()
@@ -45,14 +45,14 @@ public class ScreenshotLoader : MonoBehaviour
 
             internal ScreenshotLoader Owner;
 
-            public ScreenshotLoadEnumerator(ScreenshotLoader self_)
+            public ScreenshotLoadEnumerator(ScreenshotLoader owner)
             {
-                Owner = self_;
+                Owner = owner;
             }
 
             public override bool MoveNext()
             {
-                bool result = default(bool);
+                bool result = false;
                 switch (_state)
                 {
                     case 0:
