@@ -94,11 +94,6 @@ namespace UnityEngine
 			set { gameObject.name = value; }
 		}
 
-		public Component GetComponent(Type type)
-		{
-			return gameObject.GetComponent(type);
-		}
-
 		public T GetComponent<T>() where T : Component
 		{
 			return gameObject.GetComponent<T>();
