@@ -86,7 +86,7 @@ public class Counter : MonoBehaviour
                 print("mBlue 1__" + mouse1);
             }
         }
-        else if (Input.GetKeyDown(KeyCode.Mouse0) && RayCastSun8.hitStatusA == 1 && RayCastSun8.hitStatusA == 1 && sProtestorPieceA_high.ProtestorA == 1)
+        else if (Input.GetKeyDown(KeyCode.Mouse0) && RayCastSun8.hitStatusA == 1 && sProtestorPieceA_high.ProtestorA == 1)
         {
             mouse2++;
             print("mRed 1__" + mouse2);
@@ -99,7 +99,7 @@ public class Counter : MonoBehaviour
                 print("mRed 2__" + mouse2);
             }
         }
-        else if (Input.GetKeyDown(KeyCode.Mouse0) && RayCastSun8.hitStatus2 == 1 && RayCastSun8.hitStatus2 == 1 && sPoliceRiotPiece2_high.RiotPiece2 == 1)
+        else if (Input.GetKeyDown(KeyCode.Mouse0) && RayCastSun8.hitStatus2 == 1 && sPoliceRiotPiece2_high.RiotPiece2 == 1)
         {
             mouse1++;
             print("mBlue 2__" + mouse1);
@@ -112,7 +112,7 @@ public class Counter : MonoBehaviour
                 print("mBlue 3__" + mouse1);
             }
         }
-        else if (Input.GetKeyDown(KeyCode.Mouse0) && RayCastSun8.hitStatusC == 1 && RayCastSun8.hitStatusC == 1 && sProtestorPieceC_high.ProtestorC == 1)
+        else if (Input.GetKeyDown(KeyCode.Mouse0) && RayCastSun8.hitStatusC == 1 && sProtestorPieceC_high.ProtestorC == 1)
         {
             mouse2++;
             print("mRed 3__" + mouse2);
@@ -125,7 +125,7 @@ public class Counter : MonoBehaviour
                 print("mBlue 4__" + mouse1);
             }
         }
-        else if (Input.GetKeyDown(KeyCode.Mouse0) && RayCastSun8.hitStatusD == 1 && RayCastSun8.hitStatusD == 1 && sProtestorPieceD_high.ProtestorD == 1)
+        else if (Input.GetKeyDown(KeyCode.Mouse0) && RayCastSun8.hitStatusD == 1 && sProtestorPieceD_high.ProtestorD == 1)
         {
             mouse2++;
             print("mRed 4__" + mouse2);
