@@ -102,6 +102,7 @@ public class ZoneTests : GameTest
 		Assert.DoesNotContain(Menu, GUI.drawn);
 		Walk("Intercom zone");
 		Assert.Contains(Menu, GUI.drawn);
+		Assert.Contains("Label (512,276 300x20) (This Is A Label In A Window!)", GUI.drawn);
 		Input.PressKey("m");
 		Frames(2);
 		Assert.DoesNotContain(Menu, GUI.drawn);

@@ -51,7 +51,7 @@ public class GameHUD10 : MonoBehaviour
 
     public void WindowFunction(int windowID)
     {
-        GUI.Label(new Rect(50, 250, 300, 30), "(This Is A Label In A Window!)");
+        GUI.Label(new Rect(50, 20, 300, 20), "(This Is A Label In A Window!)");
     }
 
     public void Main()

@@ -7,7 +7,7 @@ public class GameHUD11 : MonoBehaviour
 {
     private string textFieldString = "text field";
 
-    private Rect windowRect = new Rect(Screen.width / 1, Screen.height / 1, 400, 40);
+    private Rect windowRect = new Rect(Screen.width / 2 - 50, Screen.height / 3, 400, 40);
 
     public bool showMessage;
 
@@ -27,7 +27,7 @@ public class GameHUD11 : MonoBehaviour
 
     public void WindowFunction(int windowID)
     {
-        GUI.Label(new Rect(50, 250, 600, 300), "(This Is A Label In A Window!)");
+        GUI.Label(new Rect(50, 20, 350, 20), "(This Is A Label In A Window!)");
     }
 
     public void Main()
