@@ -19,6 +19,7 @@ public class HudTests : GameTest
 			"Next [msgGameHUD18.startDisplay", "Label (1370,964 198x198) msgGameHUD18.icon",
 			"Next [msgGameHUD19.startDisplay", "Label (1070,1064 200x50) msgGameHUD19.digCam",
 			"Window (640,634 109x131) Power", "Label (640,666 27x32) msgGameHUD3Battery.Battery[0]",
+			"Label (667,666 82x32) Welcome to the Lower East Side of the Galay kid !",
 			"Label (273,710 304x145) msgGameHUD_photoGrid.digCam",
 			"Window (462,256 400x40) Press 'return' to record screenshots anytime day or night !!!!!",
 			"Label (512,276 350x20) (This Is A Label In A Window!)",

@@ -21,6 +21,6 @@ public class msgGameHUD3Battery : MonoBehaviour {
 	void WindowFunction (int windowID) {
 		GUI.Label (new Rect(0,50,50,50 ), Battery[0]);
 
-		GUI.Label (new Rect(0,50,0,50 ), "Welcome to the Lower East Side of the Galay kid !");
+		GUI.Label (new Rect(50,50,154,50 ), "Welcome to the Lower East Side of the Galay kid !");
 	}
 }
